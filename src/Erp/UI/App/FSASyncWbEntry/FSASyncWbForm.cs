@@ -5,19 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using Erp.UI;
 using Erp.UI.App;
-using Erp.UI.Builders;
-using Ice.Contracts;
-using Ice.Core;
 using Ice.Common;
-using Ice.BO;
 using Ice.Lib;
-using Ice.Lib.Customization;
-using Ice.UI;
-using Ice.UI.FormFunctions;
-using Ice.UI.App.FormExtensions;
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
-using Ice.Bpm;
 namespace Erp.UI.App.FSASyncWbEntry
 {
     public class FSASyncWbForm : Ice.Lib.Framework.EpiBaseForm

@@ -9,15 +9,9 @@ namespace Erp.UI.App.FSASyncWbEntry
     using System.Data;
     using System.Windows.Forms;
     
-    using Ice.BO;
     using Ice.Lib;
-    using Ice.Lib.Customization;
-    using Ice.Lib.ExtendedProps;
     using Ice.Lib.Framework;
     using Ice.Lib.Searches;
-    using Ice.Lib.Controls;
-    using Ice.UI.FormFunctions;
-    using Ice.Lib.Formatters;
 
     using Infragistics.Win.UltraWinGrid;
 
