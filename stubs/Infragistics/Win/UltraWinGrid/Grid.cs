@@ -227,6 +227,7 @@ namespace Infragistics.Win.UltraWinGrid
             items.Rows.InsertAt(empty, 0);
             var combo = new DataGridViewComboBoxColumn
             {
+                CellTemplate = new ValueListCell(),
                 Name = col.Name,
                 DataPropertyName = col.DataPropertyName,
                 DataSource = items,
@@ -239,12 +240,30 @@ namespace Infragistics.Win.UltraWinGrid
             Grid.Columns.Insert(index, combo);
             return combo;
         }
+
+        /// <summary>A drop-down cell that stores the value behind the chosen text (Mono's stores the text).</summary>
+        private class ValueListCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+                TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                var column = (DataGridViewComboBoxColumn)OwningColumn;
+                DataRow match = ((DataTable)column.DataSource).Rows.Cast<DataRow>()
+                    .FirstOrDefault(r => Equals(r[column.DisplayMember], formattedValue));
+                return match != null ? match[column.ValueMember]
+                    : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+        }
     }
 
-    /// <summary>A drop-down list bound by DataSource, DisplayMember and ValueMember.</summary>
+    /// <summary>
+    /// A drop-down list of the rows of its DataSource, shown by DisplayMember, valued by ValueMember.
+    /// The list is kept here rather than bound, so that no row is chosen until one is picked.
+    /// </summary>
     public class UltraCombo : ComboBox, ISupportInitialize, IValueList
     {
         private Infragistics.Win.AutoCompleteMode autoComplete;
+        private object source;
 
         public UltraCombo() { DisplayLayout = new UltraGridLayout(null); }
 
@@ -261,17 +280,46 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        public new object DataSource
+        {
+            get { return source; }
+            set
+            {
+                if (Rows != null)
+                    Rows.ListChanged -= OnListChanged;
+                source = value;
+                if (Rows != null)
+                    Rows.ListChanged += OnListChanged;
+                OnListChanged(this, null);
+            }
+        }
+
+        private IBindingList Rows
+        {
+            get { return (source as IListSource)?.GetList() as IBindingList ?? source as IBindingList; }
+        }
+
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            BeginUpdate();
+            Items.Clear();
+            if (Rows != null)
+                foreach (object row in Rows)
+                    Items.Add(row);
+            EndUpdate();
+        }
+
+        private object ValueOf(object item)
+        {
+            PropertyDescriptor field = TypeDescriptor.GetProperties(item).Find(ValueMember, true);
+            return field != null ? field.GetValue(item) : item;
+        }
+
         /// <summary>The chosen item's value; null when nothing is chosen.</summary>
         public object Value
         {
-            get { return SelectedIndex >= 0 ? SelectedValue : null; }
-            set
-            {
-                if (value == null || value is DBNull || "".Equals(value))
-                    SelectedIndex = -1;
-                else
-                    SelectedValue = value;
-            }
+            get { return SelectedIndex >= 0 ? ValueOf(SelectedItem) : null; }
+            set { SelectedIndex = Items.Cast<object>().ToList().FindIndex(i => Equals(ValueOf(i), value)); }
         }
 
         public bool ReadOnly { get { return !Enabled; } set { Enabled = !value; } }

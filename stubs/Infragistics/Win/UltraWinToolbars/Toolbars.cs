@@ -88,7 +88,7 @@ namespace Infragistics.Win.UltraWinToolbars
         public bool Exists(string key) => this[key] != null;
     }
 
-    /// <summary>A toolbar; toolbars with the same DockedRow share one strip.</summary>
+    /// <summary>A toolbar, shown as one strip in DockedRow, DockedColumn order.</summary>
     public class UltraToolbar
     {
         public UltraToolbar(string key) { Key = key; }
@@ -143,7 +143,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public void EndInit() { Rebuild(); }
 
-        /// <summary>Replaces the strips of the Top dock area with one strip per docked row.</summary>
+        /// <summary>Replaces the strips of the Top dock area with one strip per toolbar.</summary>
         public void Rebuild()
         {
             var area = areas.FirstOrDefault(a => a.DockedPosition == DockedPosition.Top);
@@ -151,19 +151,14 @@ namespace Infragistics.Win.UltraWinToolbars
                 return;
             var strips = new List<ToolStrip>();
             MenuStrip menu = null;
-            foreach (var row in Toolbars.GroupBy(t => t.DockedRow).OrderBy(g => g.Key))
+            // One strip per toolbar: captions shown as text take more room than a shared row has.
+            foreach (var bar in Toolbars.OrderBy(t => t.DockedRow).ThenBy(t => t.DockedColumn))
             {
-                var bars = row.OrderBy(t => t.DockedColumn).ToList();
-                bool isMenu = bars.SelectMany(t => t.NonInheritedTools).All(t => t is PopupMenuTool);
+                bool isMenu = bar.NonInheritedTools.All(t => t is PopupMenuTool);
                 var strip = isMenu ? new MenuStrip() : new ToolStrip();
                 if (menu == null)
                     menu = strip as MenuStrip;
-                foreach (var bar in bars)
-                {
-                    if (strip.Items.Count > 0)
-                        strip.Items.Add(new ToolStripSeparator());
-                    AddItems(strip.Items, bar.NonInheritedTools, isMenu);
-                }
+                AddItems(strip.Items, bar.NonInheritedTools, isMenu);
                 strip.Dock = DockStyle.Top;
                 strips.Add(strip);
             }
@@ -237,8 +232,12 @@ namespace Infragistics.Win.UltraWinToolbars
                 return null;
             if (!hosted.TryGetValue(name, out var control))
                 control = DockWithinContainer?.Controls.Find(name, true).FirstOrDefault();
-            if (control != null)
+            if (control != null && !hosted.ContainsKey(name))
+            {
+                // The host sizes the control by its preferred size: keep the designer's size.
+                control.MinimumSize = control.Size;
                 hosted[name] = control;
+            }
             return control;
         }
     }
