@@ -196,8 +196,19 @@ namespace Ice.Lib.Framework
             if (string.IsNullOrEmpty(EpiCombo.DisplayMember))
                 EpiCombo.DisplayMember = column;
             EpiCombo.ValueMember = column;
-            // Sharing the view's list shares its current row.
             EpiCombo.DataSource = view.dataView;
+            EventHandler follow = (s, e) =>
+            {
+                if (EpiCombo.SelectedIndex != view.Row && view.Row < EpiCombo.Items.Count)
+                    EpiCombo.SelectedIndex = view.Row;
+            };
+            view.dataView.ListChanged += (s, e) => follow(s, e);
+            view.Changed += follow;
+            EpiCombo.SelectedIndexChanged += (s, e) =>
+            {
+                if (EpiCombo.SelectedIndex >= 0 && EpiCombo.SelectedIndex != view.Row)
+                    view.Row = EpiCombo.SelectedIndex;
+            };
         }
     }
 
