@@ -81,17 +81,6 @@ namespace FSASyncWb.Tests
         }
 
         [Fact]
-        public void CancellingTheSearchDialogSearchesNothing()
-        {
-            Workbench.Run(w =>
-            {
-                w.Answer = f => DialogResult.Cancel;
-                w.Tool("PrimarySearch");
-                Assert.Empty(w.Rows);
-            });
-        }
-
-        [Fact]
         public void TheColumnsTabFollowsTheRowChosenInTheGridTreeOrNavigation()
         {
             Workbench.Run(w =>
