@@ -75,7 +75,6 @@ namespace Ice.Lib.Framework
             if (manager != null)
                 return;
             manager = (CurrencyManager)context[dv];
-            manager.PositionChanged += (s, e) => Notify();
             manager.CurrentChanged += (s, e) => Notify();
         }
 

@@ -56,6 +56,8 @@ namespace Ice.Lib.Framework
         public void Add(string name, EpiDataView view)
         {
             Views[name] = view;
+            if (PrimaryView == null)
+                PrimaryView = view;
             view.dataView.Table.ColumnChanged += MarkRowMod;
         }
 
@@ -68,7 +70,8 @@ namespace Ice.Lib.Framework
             e.Row["RowMod"] = "U";
         }
 
-        internal EpiDataView PrimaryView { get { return Views.Values.First(); } }
+        /// <summary>The view registered first.</summary>
+        internal EpiDataView PrimaryView { get; private set; }
 
         /// <summary>Makes the key columns of every view read only.</summary>
         public void DisableKeyField()
