@@ -263,7 +263,11 @@ namespace Ice.Lib.Framework
         {
             this.view = view;
             this.column = column;
-            view.dataView.ListChanged += (s, e) => Rebuild();
+            view.dataView.ListChanged += (s, e) =>
+            {
+                if (e.ListChangedType != System.ComponentModel.ListChangedType.ItemChanged)
+                    Rebuild();
+            };
             view.Changed += (s, e) => SelectCurrent();
             Rebuild();
         }
