@@ -48,6 +48,8 @@ namespace FSASyncWb.Tests
             Workbench.Run(w =>
             {
                 w.Search("TableName = 'Part'");
+                w.Tick("Checkbox02", 3);    // GSK-020: not synced, so the click that makes it current leaves Item
+                Assert.Equal(new object[] { false, "" }, new[] { w.Value("Checkbox02"), w.Value("RowMod") });
                 w.Select(1);    // CMP-200: not synced
                 Assert.All(Disabled(w, PartFlags), Assert.True);
                 Assert.False(w.Disabled("Checkbox01"));

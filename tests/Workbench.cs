@@ -161,10 +161,10 @@ namespace FSASyncWb.Tests
             return List.Grid[col.Index, row < 0 ? Row : row];
         }
 
-        /// <summary>Clicks a check box cell of the current row as a user does; it must be editable.</summary>
-        public void Tick(string column)
+        /// <summary>Clicks a check box cell of the current row, or of another, as a user does; it must be editable.</summary>
+        public void Tick(string column, int row = -1)
         {
-            DataGridViewCell cell = Cell(column);
+            DataGridViewCell cell = Cell(column, row);
             Assert.False(cell.ReadOnly, column + " is read only");
             List.Grid.CurrentCell = cell;
             typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)

@@ -88,7 +88,8 @@ namespace Ice.Lib.Framework
             this.view = view;
             DataMember = "";
             DataSource = view.dataView;
-            view.Changed += (s, e) => QueueRowState();
+            // At once, so that the click that makes a row current obeys its rules; again once the grid has taken in the change.
+            view.Changed += (s, e) => { ApplyRowState(); QueueRowState(); };
             Grid.CellMouseDown += (s, e) =>
             {
                 if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.ColumnIndex >= 0)
