@@ -151,7 +151,7 @@ namespace FSASyncWb.Tests
 
         public void Select(int row)
         {
-            List.Grid.CurrentCell = List.Grid[Cell("ID").ColumnIndex, row];
+            List.Grid.CurrentCell = Cell("Character01", row);
             Idle();
         }
 

@@ -115,11 +115,12 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly Label caption = new Label { Dock = DockStyle.Top, Visible = false };
         private object dataSource;
         private string dataMember = "";
+        private IBindingList rows;
 
         public UltraGrid()
         {
             DisplayLayout = new UltraGridLayout(this);
-            Grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
+            Grid = new ScrollingGrid { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
             Controls.Add(Grid);
             Controls.Add(caption);
             Grid.DataBindingComplete += (s, e) => ApplyLayout();
@@ -162,6 +163,18 @@ namespace Infragistics.Win.UltraWinGrid
             Grid.DataSource = null;
             Grid.DataMember = dataMember;
             Grid.DataSource = dataSource;
+            if (rows != null)
+                rows.ListChanged -= OnListChanged;
+            rows = dataSource == null ? null : ListBindingHelper.GetList(dataSource, dataMember) as IBindingList;
+            if (rows != null)
+                rows.ListChanged += OnListChanged;
+        }
+
+        // The rows of a new search are shown from the first column.
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.Reset)
+                ((ScrollingGrid)Grid).ScrollToFirstColumn();
         }
 
         private void CommitCellChange()
@@ -212,8 +225,17 @@ namespace Infragistics.Win.UltraWinGrid
                     : layout.SortIndicator == SortIndicator.Descending ? SortOrder.Descending : SortOrder.None;
                 ordered.Add(new KeyValuePair<int, DataGridViewColumn>(layout.Header.VisiblePosition, col));
             }
-            foreach (var pair in ordered.OrderBy(p => p.Key))
-                pair.Value.DisplayIndex = Math.Min(pair.Key, Grid.Columns.Count - 1);
+            // Mono's DataGridView scrolls by the order of Columns, hidden ones included: make it the shown order, hidden last.
+            int position = 0;
+            foreach (DataGridViewColumn col in ordered.OrderBy(p => !p.Value.Visible).ThenBy(p => p.Key).Select(p => p.Value))
+            {
+                if (col.Index != position)
+                {
+                    Grid.Columns.Remove(col);
+                    Grid.Columns.Insert(position, col);
+                }
+                col.DisplayIndex = position++;
+            }
         }
 
         /// <summary>Replaces a column with a drop-down of the value list, plus an empty entry.</summary>
@@ -239,6 +261,16 @@ namespace Infragistics.Win.UltraWinGrid
             Grid.Columns.RemoveAt(index);
             Grid.Columns.Insert(index, combo);
             return combo;
+        }
+
+        /// <summary>A DataGridView that can show its first column again (Mono's keeps the offset when the rows are replaced).</summary>
+        private class ScrollingGrid : DataGridView
+        {
+            public void ScrollToFirstColumn()
+            {
+                HorizontalScrollBar.Value = 0;
+                OnResize(EventArgs.Empty);    // Mono's DataGridView takes the scroll bar's value on a resize
+            }
         }
 
         /// <summary>A drop-down cell that stores the value behind the chosen text (Mono's stores the text).</summary>
