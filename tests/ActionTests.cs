@@ -105,6 +105,19 @@ namespace FSASyncWb.Tests
                 w.Tick("Checkbox01");
                 w.Tool("Save");
 
+                // A price still being typed in its cell is saved by the Save tool.
+                w.Search("TableName = 'Part'");
+                decimal price = (decimal)w.Value("Decimal01");
+                foreach (decimal typed in new[] { 512.25m, price })
+                {
+                    w.List.Grid.CurrentCell = w.Cell("Decimal01");
+                    w.List.Grid.BeginEdit(true);
+                    w.List.Grid.EditingControl.Text = typed.ToString();
+                    w.Tool("Save");
+                    w.Search("TableName = 'Part'");
+                    Assert.Equal(typed, w.Value("Decimal01"));
+                }
+
                 w.Tool("Clear");
                 Assert.Empty(w.Rows);
                 Assert.Empty((DataView)w.Columns.DataSource);

@@ -78,6 +78,9 @@ namespace Ice.Lib.Framework
 
         private void ClickTool(string key)
         {
+            // A tool takes no focus: first commit what a grid cell is still editing, as leaving the cell does.
+            foreach (DataGridView grid in AllControls(this).OfType<DataGridView>())
+                grid.EndEdit();
             switch (key)
             {
                 case "SaveTool": OnClickSave(); break;
