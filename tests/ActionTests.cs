@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -72,6 +73,14 @@ namespace FSASyncWb.Tests
                 int shown = w.Shown.Count;
                 w.Click("Process");
                 Assert.Equal(shown, w.Shown.Count);
+
+                // An update the server rejects is shown and keeps the pending edit.
+                w.Select(1);
+                w.Tick("Checkbox01");
+                w.Rows[0].Row["SysRowID"] = Guid.NewGuid();
+                w.Click("Process");
+                Assert.Equal("InvalidOperationException", w.Shown.Last().Text);
+                Assert.Equal("U", w.Value("RowMod"));
             });
             Workbench.Run(w => { w.Search("TableName = 'Customer'"); w.Click("UnSync All"); w.Tool("Save"); });
         }
@@ -104,6 +113,14 @@ namespace FSASyncWb.Tests
                 Assert.Equal(!synced, w.Value("Checkbox01"));
                 w.Tick("Checkbox01");
                 w.Tool("Save");
+
+                // A save the server rejects is shown and keeps the pending edit.
+                w.Tick("Checkbox01");
+                w.Rows[0].Row["SysRowID"] = Guid.NewGuid();
+                w.Tool("Save");
+                Assert.Equal("InvalidOperationException", w.Shown.Last().Text);
+                Assert.Equal(!synced, w.Value("Checkbox01"));
+                w.Tool("Undo");
 
                 // A price still being typed in its cell is saved by the Save tool.
                 w.Search("TableName = 'Part'");

@@ -607,14 +607,14 @@ namespace Erp.UI.App.FSASyncWbEntry
         }
         
         /// <summary>
-        /// Every exception from OnUpdate is swallowed, so callers cannot tell that the save failed.
+        /// Every exception from OnUpdate reaches the caller, so it can tell that the save failed.
         /// </summary>
         private void UpdateData()
         {
             try {
                 trans.OnUpdate();
             } catch {
-                return;
+                throw;
             }
         }
         
@@ -657,18 +657,17 @@ namespace Erp.UI.App.FSASyncWbEntry
         }
 
         /// <summary>
-        /// Refresh and NotifyAll run in finally, so the list is reloaded and bound controls are
-        /// told to update even when the save fails.
+        /// The list is reloaded only after a save that went through, so a failed save keeps the
+        /// pending edits; NotifyAll runs in finally, so bound controls are told to update either way.
         /// </summary>
         protected override void OnClickSave()
         {
             try {
-                // UpdateData swallows every exception itself, so this catch does not receive
-                // errors from OnUpdate.
+                // Errors from OnUpdate reach this catch through UpdateData.
                 UpdateData();
+                trans.OnRefresh();
             } catch (Exception ex) { ExceptionBox.Show(ex);
             } finally {
-                trans.OnRefresh();
                 trans.NotifyAll();
             }
         }

@@ -277,8 +277,8 @@ namespace Erp.UI.App.FSASyncWbEntry
 
             if (EpiBinding == "FSASyncWb.Process")
             {
-                // The status text is removed when the using block ends. OnRefresh runs even if
-                // Update throws.
+                // The status text is removed when the using block ends. OnRefresh runs only when
+                // Update does not throw, so a failed save keeps the pending edits.
                 using (PushUpdating())
                 {
                     try
@@ -288,13 +288,12 @@ namespace Erp.UI.App.FSASyncWbEntry
                         {
                             EpiMessageBox.Show("Update finished correctly.");
                         }
+                        OnRefresh();
                     }
                     catch (Exception ex)
                     {
                         ExceptionBox.Show(ex);
                     }
-                    finally
-                    { OnRefresh(); }
                 }
 
                 this.NotifyAll();
