@@ -71,7 +71,7 @@ namespace FSASyncWb.Tests
                 int customers = w.Rows.Count;
                 w.Search("TableName = ");
                 Assert.Equal(customers, w.Rows.Count);
-                Assert.All(w.Shown, f => Assert.IsType<SearchForm>(f));
+                Assert.EndsWith("Exception", w.Shown.Last().Text);
 
                 w.Search("TableName = 'Nothing'");
                 Assert.Empty(w.Rows);

@@ -140,7 +140,9 @@ namespace FSASyncWb.Tests
         {
             Answer = f =>
             {
-                var search = (SearchForm)f;
+                var search = f as SearchForm;
+                if (search == null)
+                    return DialogResult.OK;
                 search.WhereClause = where;
                 search.SortByColumn = sort;
                 return DialogResult.OK;

@@ -594,15 +594,15 @@ namespace Erp.UI.App.FSASyncWbEntry
         #region User Code
 
         /// <summary>
-        /// Only BusinessObjectException is swallowed here; any other exception from OnGetNew
-        /// reaches the caller.
+        /// A BusinessObjectException from OnGetNew is shown here; any other exception reaches the
+        /// caller.
         /// </summary>
         private void GetNew()
         {
             try {
                 trans.OnGetNew();
-            } catch (Ice.Common.BusinessObjectException) {
-                return;
+            } catch (Ice.Common.BusinessObjectException ex) {
+                ExceptionBox.Show(ex);
             }
         }
         
@@ -646,8 +646,8 @@ namespace Erp.UI.App.FSASyncWbEntry
         {
             try {
                 trans.OnUndo();
-            }catch {
-                return;
+            }catch (Exception ex) {
+                ExceptionBox.Show(ex);
             }
         }
         
@@ -673,21 +673,21 @@ namespace Erp.UI.App.FSASyncWbEntry
         }
         
         /// <summary>
-        /// Failures from OnDelete are swallowed, so the record simply stays in place.
+        /// Failures from OnDelete are shown, and the record stays in place.
         /// </summary>
         protected override void OnClickDelete()
 		{
 			try {
                 trans.OnDelete();
-            }catch {
-                return;
+            }catch (Exception ex) {
+                ExceptionBox.Show(ex);
             }
 		}
 
         /// <summary>
         /// Searches in record-set mode against FSATable, then reshapes the shared grid columns for
-        /// the data type the search returned. Any failure here is silently dropped and the grid
-        /// keeps its previous layout.
+        /// the data type the search returned. Any failure here is shown and the grid keeps its
+        /// previous layout.
         /// </summary>
         protected override void OnClickSearch(Ice.Lib.Searches.SearchOptions options)
         {
@@ -706,26 +706,27 @@ namespace Erp.UI.App.FSASyncWbEntry
                 mainPanel1.listPanel1.cmbToggleColumn.ReadOnly = false;
                 // GetCurrentDataType is compared against the exact strings "Part", "Customer" and
                 // "ShipDtl". Any other value leaves the column layout from the previous search.
-                if (trans.GetCurrentDataType().Equals("Part")) {
+                if ("Part".Equals(trans.GetCurrentDataType())) {
                 	SetColumnsForParts();
-                } else if (trans.GetCurrentDataType().Equals("Customer")) {
+                } else if ("Customer".Equals(trans.GetCurrentDataType())) {
                     SetColumnsforCustomer();
                     this.mainPanel1.listPanel1.cmbToggleColumn.ReadOnly = true;
-                } else if (trans.GetCurrentDataType().Equals("ShipDtl")) {
+                } else if ("ShipDtl".Equals(trans.GetCurrentDataType())) {
                 	SetColumnsforShipments();
                 	this.mainPanel1.listPanel1.cmbToggleColumn.ReadOnly = true;
                 	// For shipments, sorting by ID shows a descending indicator on Character01
                 	// (Pack); sorting by Character03 (Customer) shows ascending on that column.
                 	// Other sort columns keep the indicator set above.
-                	if (options.SortByColumn.Equals("ID")) {
+                	if ("ID".Equals(options.SortByColumn)) {
                 		this.mainPanel1.listPanel1.grdList.DisplayLayout.Bands[0].Columns["Character01"].SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Descending;
-                	} else if (options.SortByColumn.Equals("Character03")) {
+                	} else if ("Character03".Equals(options.SortByColumn)) {
                 		this.mainPanel1.listPanel1.grdList.DisplayLayout.Bands[0].Columns[options.SortByColumn].SortIndicator = Infragistics.Win.UltraWinGrid.SortIndicator.Ascending;
                 	}
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                ExceptionBox.Show(ex);
             }
         }
 
@@ -869,8 +870,8 @@ namespace Erp.UI.App.FSASyncWbEntry
             try {
                 e.Cancel = true;
                 trans.OnDelete();
-            }catch {
-                return;
+            }catch (Exception ex) {
+                ExceptionBox.Show(ex);
             }
         }
 
