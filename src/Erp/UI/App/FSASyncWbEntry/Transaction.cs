@@ -181,14 +181,14 @@ namespace Erp.UI.App.FSASyncWbEntry
                 {
                     if(String.Equals(view.dataView[view.Row]["TableName"].ToString(), "Part", StringComparison.OrdinalIgnoreCase))
                     {
-                        string serialControl = view.dataView[view.Row]["Character01"].ToString();
+                        string partNum = view.dataView[view.Row]["Character01"].ToString();
                         // A null value in Checkbox01 makes this cast throw; the catch below shows
                         // the error and the method returns true.
                         bool sendToFSA = (bool)view.dataView[view.Row]["Checkbox01"];
                         // The result is cached in enableItemEquipment, which FSAWarrantyEnabled
                         // reads back for Part rows. That is why this rule is added before the
                         // warranty colour rule.
-                        enableItemEquipment = adapter.GetSendToFSAChange(sendToFSA, serialControl);
+                        enableItemEquipment = adapter.GetSendToFSAChange(sendToFSA, partNum);
                         return enableItemEquipment;
                     }
                   
@@ -219,8 +219,7 @@ namespace Erp.UI.App.FSASyncWbEntry
                         // Every other case falls through to true.
                         if ((bool)view.dataView[view.Row]["Checkbox01"])
                         {
-                            bool SetItemEquipInstalled = (bool)view.dataView[view.Row]["Checkbox03"];
-                            return !(SetItemEquipInstalled);
+                            return !(bool)view.dataView[view.Row]["Checkbox03"];
                         }
                     }                    
                 }
@@ -343,21 +342,18 @@ namespace Erp.UI.App.FSASyncWbEntry
             // Commits the edit before the switch. Setting Checkbox02 below raises this event
             // again, and that call goes to the default branch, so it does not recurse further.
             e.Row.EndEdit();
-            var fieldName = e.Column.ColumnName;
-            switch (fieldName)
+            switch (e.Column.ColumnName)
             {
                 case "Checkbox01":
-                    // The column is looked up as "tableName". DataRow column lookup falls back to
-                    // a case-insensitive match, so this finds TableName.
                     if (Convert.ToBoolean(e.ProposedValue) && 
-                        String.Equals(e.Row["tableName"].ToString(), "Part", StringComparison.OrdinalIgnoreCase))
+                        String.Equals(e.Row["TableName"].ToString(), "Part", StringComparison.OrdinalIgnoreCase))
                     {
                         e.Row.BeginEdit();
                         e.Row["Checkbox02"] = true;
                         e.Row.EndEdit();
                     }
                     else if (!Convert.ToBoolean(e.ProposedValue) && 
-                        String.Equals(e.Row["tableName"].ToString(), "ShipDtl", StringComparison.OrdinalIgnoreCase))
+                        String.Equals(e.Row["TableName"].ToString(), "ShipDtl", StringComparison.OrdinalIgnoreCase))
                     {
                         e.Row.BeginEdit();
                         e.Row["Checkbox02"] = false;
